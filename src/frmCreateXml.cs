@@ -117,15 +117,13 @@ namespace XmlDemo
                 People.AppendChild(personElmRoot);
             });
             doc.AppendChild(People);
-            // The relative path resolves against the current directory, while ShowXml opens the
-            // file under Application.StartupPath, so the two must be the same folder.
-            doc.Save("NewXmlFile.xml");
+            doc.Save(System.IO.Path.Combine(Application.StartupPath, "NewXmlFile.xml"));
         }
         public void ShowXml()
         {
             System.Diagnostics.ProcessStartInfo startInfo =
             new System.Diagnostics.ProcessStartInfo(@"c:\windows\NOTEPAD.EXE",
-            Application.StartupPath + @"\NewXmlFile.xml");
+            System.IO.Path.Combine(Application.StartupPath, "NewXmlFile.xml"));
             System.Diagnostics.Process.Start(startInfo);
         }
 
