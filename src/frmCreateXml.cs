@@ -124,14 +124,18 @@ namespace XmlDemo
             System.Diagnostics.ProcessStartInfo startInfo =
             new System.Diagnostics.ProcessStartInfo(@"c:\windows\NOTEPAD.EXE",
             System.IO.Path.Combine(Application.StartupPath, "NewXmlFile.xml"));
-            System.Diagnostics.Process.Start(startInfo);
+            System.Diagnostics.Process.Start(startInfo)?.Dispose();
         }
 
         private void frmCreateXml_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the instance and its list survive.
-            e.Cancel = true;
-            this.Hide();
+            // Closing the window only hides the form, so the instance and its list survive; an
+            // exit or a shutdown still closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void btnCreate_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -50,7 +51,11 @@ namespace XmlDemo.Tests
                 File.SetLastWriteTimeUtc(m_XmlPath, before);
                 File.SetLastAccessTimeUtc(m_XmlPath, before);
                 form.Show();
+                string folder = Environment.CurrentDirectory;
+                // Started from another folder, as from a shortcut.
+                Environment.CurrentDirectory = Path.GetTempPath();
                 ((Button)form.Controls["btnCreate"]).PerformClick();
+                Environment.CurrentDirectory = folder;
 
                 Assert.Equal("Opened...", form.Controls["label1"].Text);
                 Assert.True(File.GetLastWriteTimeUtc(m_XmlPath) > before);
@@ -70,6 +75,13 @@ namespace XmlDemo.Tests
                 Assert.False(form.Visible);
                 Assert.False(form.IsDisposed);
                 Assert.Equal(4, form.PeopleList.Count);
+
+                // An exit closes it for good.
+                form.Show();
+                CancelEventArgs exit = new CancelEventArgs();
+                Application.Exit(exit);
+                Assert.False(exit.Cancel);
+                Assert.True(form.IsDisposed);
             }
         }
     }
