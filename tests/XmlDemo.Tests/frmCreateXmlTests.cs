@@ -9,10 +9,17 @@ using Xunit;
 
 namespace XmlDemo.Tests
 {
-    public class frmCreateXmlTests
+    public class frmCreateXmlTests : IDisposable
     {
         private static readonly string m_XmlPath =
             Path.Combine(Application.StartupPath, "NewXmlFile.xml");
+
+        // Under the test host, the program's folder is the host's, so each test removes the file
+        // it wrote there.
+        public void Dispose()
+        {
+            File.Delete(m_XmlPath);
+        }
 
         [Fact]
         public void CreateXml_WritesEachPersonAfreshOnEveryCall()
